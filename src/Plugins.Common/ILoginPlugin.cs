@@ -1,0 +1,7 @@
+namespace Plugins.Common
+{
+	public interface ILoginPlugin : IPlugin
+	{
+		LoginDetails Login();
+	}
+}

@@ -1,0 +1,7 @@
+namespace Plugins.Common
+{
+	public interface IProductionProject
+	{
+		string GetPrinterName();
+	}
+}

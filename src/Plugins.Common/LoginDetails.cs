@@ -1,0 +1,7 @@
+namespace Plugins.Common
+{
+    public class LoginDetails
+    {
+        public string UserName { get; set; }
+    }
+}
