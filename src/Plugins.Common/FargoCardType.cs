@@ -1,0 +1,6 @@
+namespace BLM
+{
+	public enum FargoCardType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Plugins.Common
+{
+	public interface IPluginData
+	{
+	}
+}
