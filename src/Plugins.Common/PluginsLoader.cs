@@ -65,7 +65,6 @@ namespace Plugins.Common
 			{
 				foreach (string pluginPath in Directory.GetFiles(printersDirectory, "*.dll"))
 				{
-					string pluginName = Path.GetFileNameWithoutExtension(pluginPath);
 					Assembly assembly = Assembly.LoadFile(pluginPath);
 					foreach (Type type in assembly.GetTypes())
 					{
@@ -159,9 +158,7 @@ namespace Plugins.Common
 
 		public ISmartCardPlugin GetSmartCardPlugin(string pluginName)
 		{
-			ISmartCardPlugin plugin = smartCardPlugins[pluginName];
-
-			return plugin;
+			return smartCardPlugins[pluginName];
 		}
 
 		public List<IPrinterPlugin> PrinterPlugins { get { return printerPlugins; } }
